@@ -10,7 +10,7 @@ namespace pelranor.Outlook.EmailPlugin.Lib
     /// Base for Outlook options pages. Subclasses put their saving in OnApply.
     /// </summary>
     [ComVisible(true)]
-    public class PropertyPageBase : UserControl, PropertyPage
+    public class PropertyPageBase : UserControl, Microsoft.Office.Interop.Outlook.PropertyPage
     {
         private PropertyPageSite _site;
         private bool _isDirty;
@@ -27,29 +27,21 @@ namespace pelranor.Outlook.EmailPlugin.Lib
 
         protected override void OnLoad(EventArgs e)
         {
-            var t = typeof(Object);
-            var path = t.Assembly.CodeBase.Replace(@"mscorlib.dll", @"System.Windows.Forms.dll");
-            path = path.Replace(@"file:///", "");
-            var assemblyName = AssemblyName.GetAssemblyName(path);
-            var asmName = assemblyName.FullName;
-            // The host site is fetched through an internal Forms interface by reflection. A failed
-            // invoke leaves _site null.
-            var unsafet = Type.GetType(Assembly.CreateQualifiedName(asmName, @"System.Windows.Forms.UnsafeNativeMethods"));
-            var ooletype = unsafet.GetNestedType("IOleObject");
-            var methodInfo = ooletype.GetMethod("GetClientSite");
-
-            if (methodInfo != null)
+            // The host site is fetched through an internal Forms interface by reflection. Any
+            // failure of that lookup (as under Mono, which has no such interface) leaves _site null.
+            try
             {
-                try
-                {
-                    _site = (PropertyPageSite)methodInfo.Invoke(this, null);
-                }
-                catch (System.Exception)
-                {
-                    _site = null;
-                }
+                var t = typeof(Object);
+                var path = t.Assembly.CodeBase.Replace(@"mscorlib.dll", @"System.Windows.Forms.dll");
+                path = path.Replace(@"file:///", "");
+                var assemblyName = AssemblyName.GetAssemblyName(path);
+                var asmName = assemblyName.FullName;
+                var unsafet = Type.GetType(Assembly.CreateQualifiedName(asmName, @"System.Windows.Forms.UnsafeNativeMethods"));
+                var ooletype = unsafet.GetNestedType("IOleObject");
+                var methodInfo = ooletype.GetMethod("GetClientSite");
+                _site = methodInfo != null ? (PropertyPageSite)methodInfo.Invoke(this, null) : null;
             }
-            else
+            catch (System.Exception)
             {
                 _site = null;
             }

@@ -3,7 +3,7 @@ namespace pelranor.Outlook.EmailPlugin.Services
     /// <summary>
     /// Supported service versions
     /// </summary>
-    public enum ServiceVersion { V2 }
+    public enum ServiceVersion { Version2, V2 = Version2, Ver3 }
 
     public interface IEmailImportService
     {

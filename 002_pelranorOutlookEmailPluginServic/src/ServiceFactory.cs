@@ -19,7 +19,7 @@ namespace pelranor.Outlook.EmailPlugin.Services
 
             switch (version)
             {
-                case ServiceVersion.V2:
+                case ServiceVersion.Version2:
                     // Appended with no separator, so serviceUri must end with "/"; then a path of
                     // "/" becomes "/soap/EmailImport".
                     serviceUriBuilder.Path += "soap/EmailImport";
@@ -35,7 +35,7 @@ namespace pelranor.Outlook.EmailPlugin.Services
         {
             switch (version)
             {
-                case ServiceVersion.V2:
+                case ServiceVersion.Version2:
                     return new PelranorSOAPEmailImportV2HandlerService();
 
                 default:
