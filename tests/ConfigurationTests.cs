@@ -86,7 +86,7 @@ namespace pelranor.Outlook.EmailPlugin.Tests
         }
 
         [Fact]
-        public void LegacyFileWithoutServiceVersionOrProxyGetsVer3AndNoProxy()
+        public void LegacyFileWithUnknownServiceVersionAndNoProxyGetsVer3AndNoProxy()
         {
             WriteLegacy(@"<UserSettings xmlns=""http://tempuri.org/UserSettings.xsd"">
   <UserSetting><Key>k1</Key><Name>One</Name><URL>http://one/</URL></UserSetting>
