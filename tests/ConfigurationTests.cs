@@ -105,7 +105,7 @@ namespace pelranor.Outlook.EmailPlugin.Tests
         [Theory]
         [InlineData("not xml")]
         [InlineData(@"<UserSettings xmlns=""http://tempuri.org/UserSettings.xsd""><ConfigurationSettings><Key>ProxyPort</Key><Value>x</Value></ConfigurationSettings></UserSettings>")]
-        public void LegacyFileThatFailsToMigrateGivesDefaults(string text)
+        public void LegacyFileThatFailsToMigrateGivesDefaultsAndIsTriedAgain(string text)
         {
             WriteLegacy(text);
 
@@ -114,7 +114,10 @@ namespace pelranor.Outlook.EmailPlugin.Tests
             Assert.Equal(ServiceVersion.Ver3, c.ServiceVersion);
             Assert.Null(c.Proxy.Server);
             Assert.Null(c.Descriptions[0].Key);
-            Assert.True(File.Exists(V3File));
+            Assert.False(File.Exists(V3File));
+
+            WriteLegacy(@"<UserSettings xmlns=""http://tempuri.org/UserSettings.xsd""><UserSetting><Key>k1</Key></UserSetting></UserSettings>");
+            Assert.Equal("k1", PluginConfiguration.Load().Descriptions[0].Key);
         }
     }
 }

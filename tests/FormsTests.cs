@@ -93,9 +93,10 @@ namespace pelranor.Outlook.EmailPlugin.Tests
         }
 
         [Fact]
-        public void ErrorDialogReturnsTheClosingButtonAndCopiesTheDetails()
+        public void ErrorDialogReturnsTheClosingButtonCopiesTheDetailsAndIsDisposed()
         {
             string shownText = null;
+            ErrorDialog shown = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
                 {
@@ -103,6 +104,7 @@ namespace pelranor.Outlook.EmailPlugin.Tests
                     if (dialog == null)
                         return;
                     timer.Stop();
+                    shown = dialog;
                     shownText = Find<TextBox>(dialog, "_tbMessage").Text;
                     Find<Button>(dialog, "_btnCopy").PerformClick();
                     Find<Button>(dialog, "_btnIgnore").PerformClick();
@@ -111,6 +113,7 @@ namespace pelranor.Outlook.EmailPlugin.Tests
 
             Assert.Equal(DialogResult.Ignore, ErrorDialog.Show("message", "caption", "the details"));
             Assert.Equal("message", shownText);
+            Assert.True(shown.IsDisposed);
             Assert.Equal("the details", Clipboard.GetText());
         }
 

@@ -14,13 +14,12 @@ namespace pelranor.Outlook.EmailPlugin.Lib
 
         public static DialogResult Show(string text, string caption, string details)
         {
-            var msgDlg = new ErrorDialog()
+            using (var msgDlg = new ErrorDialog()
                 {
                     _tbMessage = {Text = text},
                     Text = caption,
                     _details = details
-                };
-
+                })
             // Enter returns Cancel and Escape returns Ignore, from the designer's button settings.
             return msgDlg.ShowDialog();
         }

@@ -99,12 +99,13 @@ namespace pelranor.Outlook.EmailPlugin.Lib
             }
 
 
-            // A failed migration also ends here. Saving defaults means the legacy file is not
-            // tried again.
+            // A failed migration also ends here. Its defaults are not saved, so the legacy file is
+            // tried again at the next Load.
             if (result == null)
             {
                 result = new PluginConfiguration();
-                result.Save();
+                if (!File.Exists(LegacyConfigFilenameVersion2))
+                    result.Save();
             }
 
             return result;
