@@ -31,14 +31,12 @@ namespace pelranor.Outlook.EmailPlugin.Lib
             // failure of that lookup (as under Mono, which has no such interface) leaves _site null.
             try
             {
-                var t = typeof(Object);
-                var path = t.Assembly.CodeBase.Replace(@"mscorlib.dll", @"System.Windows.Forms.dll");
+                var path = typeof(Object).Assembly.CodeBase.Replace(@"mscorlib.dll", @"System.Windows.Forms.dll");
                 path = path.Replace(@"file:///", "");
-                var assemblyName = AssemblyName.GetAssemblyName(path);
-                var asmName = assemblyName.FullName;
-                var unsafet = Type.GetType(Assembly.CreateQualifiedName(asmName, @"System.Windows.Forms.UnsafeNativeMethods"));
-                var ooletype = unsafet.GetNestedType("IOleObject");
-                var methodInfo = ooletype.GetMethod("GetClientSite");
+                var asmName = AssemblyName.GetAssemblyName(path).FullName;
+                var unsafeNativeMethodsType = Type.GetType(Assembly.CreateQualifiedName(asmName, @"System.Windows.Forms.UnsafeNativeMethods"));
+                var oleObjectType = unsafeNativeMethodsType.GetNestedType("IOleObject");
+                var methodInfo = oleObjectType.GetMethod("GetClientSite");
                 _site = methodInfo != null ? (PropertyPageSite)methodInfo.Invoke(this, null) : null;
             }
             catch (System.Exception)

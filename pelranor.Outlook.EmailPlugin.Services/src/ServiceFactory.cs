@@ -6,14 +6,14 @@ namespace pelranor.Outlook.EmailPlugin.Services
     public static class ServiceFactory
     {
         public static IEmailImportService CreateService(ServiceVersion version, string serviceUri, System.Net.WebProxy proxy) {
-            IEmailImportService _emailService = CreateService(version);
-            _emailService.UserAgent = "user-agent:Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; .NET CLR 1.1.4322)";
-            _emailService.SoapVersion = System.Web.Services.Protocols.SoapProtocolVersion.Soap11;
+            IEmailImportService emailService = CreateService(version);
+            emailService.UserAgent = "user-agent:Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; .NET CLR 1.1.4322)";
+            emailService.SoapVersion = System.Web.Services.Protocols.SoapProtocolVersion.Soap11;
             // Timeout is in milliseconds, so 1000000 is 1000 seconds, about 16.7 minutes.
-            _emailService.Timeout = 1000000;
+            emailService.Timeout = 1000000;
 
             if(proxy != null)
-                _emailService.Proxy = proxy;
+                emailService.Proxy = proxy;
 
             UriBuilder serviceUriBuilder = new UriBuilder(serviceUri);
 
@@ -27,8 +27,8 @@ namespace pelranor.Outlook.EmailPlugin.Services
             }
 
             // Set last so it replaces the settings default that the constructor applied.
-            _emailService.Url = serviceUriBuilder.ToString();
-            return _emailService;
+            emailService.Url = serviceUriBuilder.ToString();
+            return emailService;
         }
 
         private static IEmailImportService CreateService(ServiceVersion version)
